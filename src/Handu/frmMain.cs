@@ -41,11 +41,11 @@ namespace Handu
             // デバッグは無視するようにする。
             int index = strAppFolder.IndexOf(@"\Handu\bin\Debug");
             // When running from the Debug build folder, data is read from the sibling exe folder
-            // instead. Common.AppFolder and DataFolder always end with a backslash, so later paths
-            // can be joined by plain concatenation.
+            // instead. Common.AppFolder and DataFolder always end with a directory separator, so
+            // later paths can be joined by plain concatenation.
             if (index >= 0) strAppFolder = strAppFolder.Substring(0, index) + "\\exe";
-            Common.AppFolder  = strAppFolder + "\\";
-            Common.DataFolder = Common.AppFolder + "data\\";
+            Common.AppFolder  = strAppFolder + Path.DirectorySeparatorChar;
+            Common.DataFolder = Common.AppFolder + "data" + Path.DirectorySeparatorChar;
 
             // 牌画像の読み込み
             try
@@ -75,8 +75,6 @@ namespace Handu
         {
             // 現在のディレクトリを保存しておく
             orgCurrentDirectory = Directory.GetCurrentDirectory();
-            // カレントディレクトリの変更
-            Directory.SetCurrentDirectory(Environment.GetFolderPath(Environment.SpecialFolder.System));
 
             // オプションの読み込み
             if (Option.IsDataFileExists())
@@ -171,6 +169,8 @@ namespace Handu
         // 終了
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Quit の Application.Exit から呼ばれた時は、保存済みなのでそのまま閉じる
+            if (e.CloseReason == CloseReason.ApplicationExitCall) return;
             // 抜ける、抜けないのリターン値の処理
             if (!Quit()) e.Cancel = true;
         }
