@@ -94,7 +94,7 @@ namespace Handu
             {
                 // Falls back to Gothic so the hidden Meiryo button is never checked. This must run
                 // before the font switch below reads opt.Font.
-                this.opt.Font = Option.FontStyle.Gothic;
+                if (this.opt.Font == Option.FontStyle.Meirio) this.opt.Font = Option.FontStyle.Gothic;
                 rdoFont4.Visible = false;
             }
 

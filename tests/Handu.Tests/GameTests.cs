@@ -32,6 +32,17 @@ namespace Handu.Tests
             return m;
         }
 
+        // ミニ（下の層 4x4 が 0～15 番、上の層 2x2 が 5, 6, 9, 10 番の真上）を配り、
+        // 取れる 0 番と 3 番（上の段の両端）を同じ漢字にする
+        static frmMain DealMini(out List<KanjiHai> h)
+        {
+            frmMain m = Deal("mini", 4);
+            h = Data(m).HaiList;
+            h[3].Kanji = h[0].Kanji;
+            h[3].DicIndex = h[0].DicIndex;
+            return m;
+        }
+
         static string TempFile(string text)
         {
             string path = Path.GetTempFileName();
@@ -65,11 +76,8 @@ namespace Handu.Tests
         [Fact]
         public void TakingKanjiPairsAndTheNgMessages()
         {
-            // ミニ：下の層 4x4（0～15 番）、上の層 2x2 が 5, 6, 9, 10 番の真上
-            frmMain m = Deal("mini", 4);
-            List<KanjiHai> h = Data(m).HaiList;
-            h[3].Kanji = h[0].Kanji;
-            h[3].DicIndex = h[0].DicIndex;
+            List<KanjiHai> h;
+            frmMain m = DealMini(out h);
 
             Assert.Empty(Ui.Dialogs(() => { Ui.Click(m, h[0]); Ui.Click(m, h[3]); }));
             KanjiDic.KanjiRecord kr = Ui.Get<KanjiDic>(m, "KDic").GetAt(h[0].DicIndex);
@@ -166,9 +174,8 @@ namespace Handu.Tests
         [Fact]
         public void UndoRedoAndRestart()
         {
-            frmMain m = Deal("mini", 4);
-            List<KanjiHai> h = Data(m).HaiList;
-            h[3].Kanji = h[0].Kanji;
+            List<KanjiHai> h;
+            frmMain m = DealMini(out h);
             List<string> deal = h.Select(x => x.Kanji).ToList();
             Ui.Dialogs(() => { Ui.Click(m, h[0]); Ui.Click(m, h[3]); });
             Assert.Equal("残り：18", Count(m));
@@ -206,12 +213,15 @@ namespace Handu.Tests
             Assert.Equal(Option.FontStyle.Mincho, opt.Font);
             Assert.Equal(new Font(opt.FontName, 1).Name, Ui.Get<Label>(m, "lblGuide").Font.Name);
 
-            // キャンセルでは変わらない
+            // 次に開くと今の選択に印が付いている、キャンセルでは変わらない
+            bool current = false;
             Assert.Single(Menu(m, "mnuOption_Click", f =>
             {
+                current = Ui.Get<RadioButton>(f, "rdoBG3").Checked && Ui.Get<RadioButton>(f, "rdoFont2").Checked;
                 Ui.Get<RadioButton>(f, "rdoBG4").Checked = true;
                 Ui.Press(f, "キャンセル");
             }));
+            Assert.True(current);
             Assert.Equal(Common.DataFolder + "sakura.jpg", opt.BackGround);
 
             // 画像でない背景は緑のマットに戻る
