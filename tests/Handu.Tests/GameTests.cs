@@ -321,12 +321,19 @@ namespace Handu.Tests
         }
 
         [Fact]
-        public void EveryLevelDealsTheTurtle()
+        public void EveryLevelDealsItsStages()
         {
-            foreach (string dic in new[] { "k10", "k9", "k8", "k7", "k6", "k5", "k4", "k3", "k2", "kp1", "k1", "mahjong", "y1", "y2", "y3" })
+            foreach (string dic in new[] { "k10", "mahjong", "y1", "y2", "y3" })
             {
                 frmMain m = Deal("kame", 4, dic + ".dic");
                 Assert.Equal("残り　144", Count(m));
+                m.Dispose();
+            }
+            // 玄武（288 枚）を 2 個ずつ配るには 144 字要る
+            foreach (string dic in new[] { "k9", "k8", "k7", "k6", "k5", "k4", "k3", "k2", "kp1", "k1" })
+            {
+                frmMain m = Deal("genbu", 2, dic + ".dic");
+                Assert.Equal("残り　288", Count(m));
                 m.Dispose();
             }
         }
