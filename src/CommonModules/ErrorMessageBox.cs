@@ -13,6 +13,7 @@ namespace CommonModules
             f.StartPosition = FormStartPosition.CenterScreen;
             
             f.ShowMessageBox();
+            f.Dispose();
 
             // Always returns OK, whatever the box itself returned.
             return DialogResult.OK;

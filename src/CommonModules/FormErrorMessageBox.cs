@@ -86,6 +86,7 @@ namespace CommonModules
                     g.DrawIcon(System.Drawing.SystemIcons.Warning, 0, 0);
                     break;
             }
+            g.Dispose();
 
             // btnOK carries DialogResult.Cancel, so both OK and Esc return Cancel.
             return this.ShowDialog();

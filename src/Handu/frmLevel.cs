@@ -51,19 +51,18 @@ namespace Handu
             {
                 rdoCount4.Checked = true;
             }
-            // Index 0 is the user-file button; its Tag holds the bare file name that OK later
-            // joins with DataFolder.
+            // Index 0 is the user-file button; its Tag holds the full path that OK stores as is,
+            // and its text the bare file name.
             string _filename = Path.GetFileNameWithoutExtension(setting.DicFileName);
             rdoL0.Text = "選択:" + _filename;
-            rdoL0.Tag = _filename;
+            rdoL0.Tag = setting.DicFileName;
             _filename = Path.GetFileNameWithoutExtension(setting.StageFileName);
             rdoS0.Text = "選択:" + _filename;
-            rdoS0.Tag = _filename;
+            rdoS0.Tag = setting.StageFileName;
         }
 
         /// <summary>
-        /// Only the file name is kept, so a file picked outside DataFolder is later looked up
-        /// inside DataFolder under that name.
+        /// The full path is kept, so a file picked outside DataFolder is read from its own folder.
         /// </summary>
         private void rdoL0_Click(object sender, EventArgs e)
         {
@@ -75,8 +74,9 @@ namespace Handu
             {
                 string _filename = Path.GetFileNameWithoutExtension(frm.FileName);
                 rdoL0.Text = "選択:" + _filename;
-                rdoL0.Tag = _filename;
+                rdoL0.Tag = frm.FileName;
             }
+            frm.Dispose();
         }
 
         private void rdoS0_Click(object sender, EventArgs e)
@@ -89,8 +89,9 @@ namespace Handu
             {
                 string _filename = Path.GetFileNameWithoutExtension(frm.FileName);
                 rdoS0.Text = "選択:" + _filename;
-                rdoS0.Tag = _filename;
+                rdoS0.Tag = frm.FileName;
             }
+            frm.Dispose();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -112,8 +113,8 @@ namespace Handu
                     }
                     else
                     {
-                        setting.DicName = (string)target.Tag;
-                        setting.DicFileName = Common.DataFolder + setting.DicName + ".dic";
+                        setting.DicFileName = (string)target.Tag;
+                        setting.DicName = Path.GetFileNameWithoutExtension(setting.DicFileName);
 
                     }
                     break;
@@ -134,8 +135,8 @@ namespace Handu
                     }
                     else
                     {
-                        setting.StageName = (string)target.Tag;
-                        setting.StageFileName = Common.DataFolder + setting.StageName + ".sta";
+                        setting.StageFileName = (string)target.Tag;
+                        setting.StageName = Path.GetFileNameWithoutExtension(setting.StageFileName);
 
                     }
                     break;

@@ -22,8 +22,8 @@ namespace Handu
 
         /// <summary>
         /// Filled in the constructor in the order normal, selected, hint, because pbxField_Paint
-        /// indexes it by the numeric tile status. If any file fails to load, the list stays short
-        /// and painting can go past its end.
+        /// indexes it by the numeric tile status. If any file fails to load, the error is shown
+        /// and the program ends, because the tiles cannot be drawn.
         /// </summary>
         List<Image> HaiImgList = new List<Image>();
 
@@ -66,6 +66,7 @@ namespace Handu
                     "漢都 - エラー",
                     MessageBoxIcon.Error,
                     ex.ToString());
+                Environment.Exit(1);
             }
         }
 
@@ -122,6 +123,7 @@ namespace Handu
                         // 辞書データの読み込み
 
                         Setting.LoadFlg = LoadDic();
+                        if (!Setting.LoadFlg) throw new InvalidDataException("辞書データが読み込めないので再開できません。");
 
                         // タイトル変更
                         this.Text = "漢都 - " +
@@ -421,15 +423,17 @@ namespace Handu
             {
                 try
                 {
-                    // If saving the unfinished game throws, the method returns at once: settings
-                    // and options are not saved, the directory is not restored, and Exit is not
-                    // called. When the window is closing, the form still closes because true is
-                    // returned.
+                    // If saving the unfinished game throws, the error is shown and quitting goes
+                    // on: settings and options are still saved and Exit is called.
                     PlayingData.Save(pdata);
                 }
-                catch
+                catch (Exception ex)
                 {
-                    return true;    // 終了！
+                    ErrorMessageBox.ShowMessageBox(
+                        "中断データの保存に失敗しました。",
+                        "エラー",
+                        MessageBoxIcon.Error,
+                        ex.ToString());
                 }
             }
 
@@ -587,6 +591,12 @@ namespace Handu
             // データファイル
             if (Setting.LoadFlg == false)
             {
+                // 辞書を読み替えるので、前のゲームは終える（読み込みや配牌に失敗しても続けない）
+                pdata.Playing = false;
+                pdata.HaiList.Clear();
+                pdata.Reset();
+                pbxField.Invalidate();
+
                 // 辞書データファイルを読み込む。
                 if (!LoadDic())
                 {
@@ -602,7 +612,7 @@ namespace Handu
             string ErrorDescription, ExceptionMessage;
             // NewGame takes both dictionaries by ref, but only the one matching Setting.Mode is
             // loaded. The save file is deleted only after a successful deal, so a failed deal
-            // keeps any earlier unfinished game.
+            // keeps the save file of any earlier unfinished game.
             if (!pdata.NewGame(ref KDic, ref YDic, out ErrorDescription, out ExceptionMessage))
             {
                 ErrorMessageBox.ShowMessageBox(
@@ -658,9 +668,12 @@ namespace Handu
                 lblGuide.Width = pnlField.Width - lblGuide.Left;
             }
 
-            // オプション設定からfontの状態を初期化
+            // オプション設定からfontの状態を初期化（前のfontは解放する）
+            Font oldKanjiFont = lblKanji.Font, oldGuideFont = lblGuide.Font;
             lblKanji.Font = new System.Drawing.Font(Opt.FontName, Opt.KanjiFontSize);
             lblGuide.Font = new System.Drawing.Font(Opt.FontName, Opt.GuideFontSize);
+            oldKanjiFont.Dispose();
+            oldGuideFont.Dispose();
 
             // 案内文を空にする。
             lblKanji.Text = "";
@@ -888,7 +901,7 @@ namespace Handu
         // 牌を再描画
         private void pbxField_Paint(object sender, PaintEventArgs e)
         {
-            // A font and a brush are created for every tile on each paint and are never disposed.
+            // A font and a brush are created for every tile on each paint and disposed after it.
             foreach (KanjiHai VarHai in pdata.HaiList)
             {
                 if (VarHai.Status != KanjiHai.HaiStatus.Removed)
@@ -906,6 +919,8 @@ namespace Handu
                     // top-left corner, plus the margin from the options, to place the kanji on the
                     // tile face.
                     gp.DrawString(VarHai.Kanji, font, brush, VarHai.Left + Opt.HaiFontMargin,  VarHai.Top + 10 + Opt.HaiFontMargin);
+                    font.Dispose();
+                    brush.Dispose();
                 }
             }
         }

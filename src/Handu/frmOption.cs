@@ -89,6 +89,7 @@ namespace Handu
             {
                 if (ffnt.Name == "メイリオ") chk = true;
             }
+            ifnt.Dispose();
 
             if (!chk)
             {
@@ -178,6 +179,7 @@ namespace Handu
                 rdoBG5.Text = "選択:" + filename;
                 rdoBG5.Tag = ofd.FileName;
             }
+            ofd.Dispose();
         }
 
         /// 選択時の音選択のラジオボタンをクリックしたとき
@@ -211,13 +213,15 @@ namespace Handu
         /// 音声ファイルを選択
         private string SelectWavFile()
         {
-            OpenFileDialog ofd = new OpenFileDialog();
-            ofd.Title = "効果音選択";
-            ofd.Filter = "音声ファイル(*.wav)|*.wav";
-
-            if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            using (OpenFileDialog ofd = new OpenFileDialog())
             {
-                return ofd.FileName;
+                ofd.Title = "効果音選択";
+                ofd.Filter = "音声ファイル(*.wav)|*.wav";
+
+                if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    return ofd.FileName;
+                }
             }
 
             // An empty string signals cancel, and callers test for it.

@@ -43,6 +43,12 @@ namespace Handu.Tests
             return m;
         }
 
+        // 確認には「はい」、エラーの箱は閉じる
+        static void YesAndClose(Form f)
+        {
+            if (f is FormErrorMessageBox) f.Close(); else Ui.Press(f, "Yes");
+        }
+
         static string TempFile(string text)
         {
             string path = Path.GetTempFileName();
@@ -129,7 +135,20 @@ namespace Handu.Tests
             Ui.Dialogs(() => order.ForEach(x => Ui.Click(m, x)));
             Assert.Equal("[" + yr.Word + "]" + yr.Yomi + "\n　" + yr.Description, Ui.Get<Label>(m, "lblGuide").Text);
             Assert.Equal("残り：16", Count(m));
+
+            // 選択:の辞書とステージはデータフォルダの外でもそのフォルダから読む
+            string dic = Path.GetTempFileName(), stage = Path.GetTempFileName();
+            File.Copy(Common.DataFolder + "y2.dic", dic, true);
+            File.Copy(Common.DataFolder + "kame.sta", stage, true);
+            Level(m).DicID = Level(m).StageID = 0;
+            Level(m).DicFileName = dic;
+            Level(m).StageFileName = stage;
+            Menu(m, "mnuLevel_Click", f => { if (f is frmLevel) Ui.Press(f, "OK"); else YesAndClose(f); });
+            Assert.Equal("漢都 - " + Path.GetFileNameWithoutExtension(dic) + "・" + Path.GetFileNameWithoutExtension(stage), m.Text);
+            Assert.Equal("残り　144", Count(m));
             m.Dispose();
+            File.Delete(dic);
+            File.Delete(stage);
         }
 
         [Fact]
@@ -263,7 +282,17 @@ namespace Handu.Tests
             Assert.Single(Ui.Dialogs(() => m3 = Ui.Open(false), f => Ui.Press(f, "No")));
             Assert.False(PlayingData.IsSaveDataFileExists());
             Assert.False(Data(m3).Playing);
-            m3.Dispose();
+
+            // 辞書が読めなくなった中断データは再開しない
+            Menu(m3, "mnuNewGame_Click");
+            Level(m3).DicFileName = Common.DataFolder + "nothing.dic";
+            Menu(m3, "mnuQuit_Click");
+            Application.DoEvents();
+            frmMain m4 = null;
+            List<string> seen = Ui.Dialogs(() => m4 = Ui.Open(false), YesAndClose);
+            Assert.Contains("中断データの読み込みに失敗しました。", seen.Last());
+            Assert.False(Data(m4).Playing);
+            m4.Dispose();
         }
 
         [Fact]
@@ -306,11 +335,15 @@ namespace Handu.Tests
         public void BadFilesShowTheErrorBox()
         {
             string dic = TempFile("一,一,1,イチ,ひと,一月\r\n二,二\r\n");
-            frmMain m = Ui.Open();
+            frmMain m = Deal("mini", 4);
             Level(m).DicFileName = dic;
-            string seen = Menu(m, "mnuNewGame_Click").Single();
+            Level(m).LoadFlg = false;
+            string seen = Menu(m, "mnuNewGame_Click", YesAndClose).Last();
             Assert.Contains("辞書データファイルのフォーマットエラーです。", seen);
             Assert.Contains("データが不足しています。（2行目）", seen);
+            // 読み替えた辞書で前の盤面は続けない
+            Assert.False(Data(m).Playing);
+            Assert.Empty(Data(m).HaiList);
 
             Level(m).DicFileName = Common.DataFolder + "k10.dic";
             Level(m).StageFileName = dic;
