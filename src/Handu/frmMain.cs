@@ -7,7 +7,7 @@ using System.Media;      // SoundPlayer を使用する。
 using System.IO;         // ファイルを扱う。
 using System.Diagnostics;   // Help ファイルの表示に使用する。
 
-using Microsoft.VisualBasic.FileIO; // 辞書データを読むのに Microsoft.Basic.FileIO.TextFieldParser を使用する。
+using Microsoft.VisualBasic.FileIO; // 辞書データを読むのに Microsoft.VisualBasic.FileIO.TextFieldParser を使用する。
 
 using CommonModules;
 
