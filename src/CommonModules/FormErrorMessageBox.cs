@@ -17,7 +17,7 @@ namespace CommonModules
         /// <summary>
         /// True while the detail pane is expanded. It starts false, so the box opens collapsed.
         /// </summary>
-        bool detail;
+        bool expanded;
 
         public FormErrorMessageBox()
         {
@@ -94,18 +94,18 @@ namespace CommonModules
 
         private void btnDetail_Click(object sender, EventArgs e)
         {
-            if (this.detail)
+            if (this.expanded)
             {
                 // Collapsed height with designer values: btnDetail.Bottom 120 + 44 = 164.
                 this.Height = this.btnDetail.Bottom + 44;
-                detail = false;
+                expanded = false;
                 this.btnDetail.Text = "詳細(&D) >>";
             }
             else
             {
                 // Expanded height with designer values: txtDetail.Bottom 304 + 44 = 348.
                 this.Height = this.txtDetail.Bottom + 44;
-                detail = true;
+                expanded = true;
                 this.btnDetail.Text = "詳細(&D) <<";
             }
         }

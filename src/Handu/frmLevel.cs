@@ -66,32 +66,32 @@ namespace Handu
         /// </summary>
         private void rdoL0_Click(object sender, EventArgs e)
         {
-            OpenFileDialog frm = new OpenFileDialog();
-            frm.Title = "辞書ファイル選択";
-            frm.InitialDirectory = Common.DataFolder;
-            frm.Filter = "Handu辞書ファイル(*.dic)|*.dic";
-            if (frm.ShowDialog() == DialogResult.OK)
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.Title = "辞書ファイル選択";
+            ofd.InitialDirectory = Common.DataFolder;
+            ofd.Filter = "Handu辞書ファイル(*.dic)|*.dic";
+            if (ofd.ShowDialog() == DialogResult.OK)
             {
-                string _filename = Path.GetFileNameWithoutExtension(frm.FileName);
+                string _filename = Path.GetFileNameWithoutExtension(ofd.FileName);
                 rdoL0.Text = "選択:" + _filename;
-                rdoL0.Tag = frm.FileName;
+                rdoL0.Tag = ofd.FileName;
             }
-            frm.Dispose();
+            ofd.Dispose();
         }
 
         private void rdoS0_Click(object sender, EventArgs e)
         {
-            OpenFileDialog frm = new OpenFileDialog();
-            frm.Title = "ステージファイル選択";
-            frm.InitialDirectory = Common.DataFolder;
-            frm.Filter = "Handuステージファイル(*.sta)|*.sta";
-            if (frm.ShowDialog() == DialogResult.OK)
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.Title = "ステージファイル選択";
+            ofd.InitialDirectory = Common.DataFolder;
+            ofd.Filter = "Handuステージファイル(*.sta)|*.sta";
+            if (ofd.ShowDialog() == DialogResult.OK)
             {
-                string _filename = Path.GetFileNameWithoutExtension(frm.FileName);
+                string _filename = Path.GetFileNameWithoutExtension(ofd.FileName);
                 rdoS0.Text = "選択:" + _filename;
-                rdoS0.Tag = frm.FileName;
+                rdoS0.Tag = ofd.FileName;
             }
-            frm.Dispose();
+            ofd.Dispose();
         }
 
         private void btnOK_Click(object sender, EventArgs e)

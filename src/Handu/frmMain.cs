@@ -686,13 +686,13 @@ namespace Handu
             if (e.Button == MouseButtons.Left)
             {
                 //　選択を確認する。
-                PlayingData.SelectionCheckResult CheckResult1 = pdata.SelectionCheck(e.X, e.Y);
+                PlayingData.SelectionCheckResult SelectionResult = pdata.SelectionCheck(e.X, e.Y);
 
                 // 牌を再描画
                 pbxField.Invalidate();
 
                 // 漢字牌かどうかをcheck
-                switch (CheckResult1)
+                switch (SelectionResult)
                 {
                     case PlayingData.SelectionCheckResult.NotPickable: // 選択できない牌の時
                         MessageBox.Show("この牌は取れません。", "NG", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -719,9 +719,9 @@ namespace Handu
                         string word;
                         // Runs only once the selection is complete. word is used for the idiom
                         // message and lookup, and KDicIndex for the kanji record.
-                        PlayingData.CombinationCheckResult CheckResult2 = pdata.CombinationCheck(ref YDic, out KDicIndex, out word);
+                        PlayingData.CombinationCheckResult CombinationResult = pdata.CombinationCheck(ref YDic, out KDicIndex, out word);
 
-                        switch (CheckResult2)
+                        switch (CombinationResult)
                         {
                             case PlayingData.CombinationCheckResult.KanjiNG:
                                 MessageBox.Show("この組み合わせは取れません。", "NG", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -747,7 +747,7 @@ namespace Handu
                                 catch { }
 
                                 // 内容表示
-                                switch (CheckResult2)
+                                switch (CombinationResult)
                                 {
                                     case PlayingData.CombinationCheckResult.KanjiOK:
                                         KanjiDic.KanjiRecord kr = pdata.GetAt(KDic, KDicIndex);
@@ -794,13 +794,13 @@ namespace Handu
                                 }
 
                                 // 牌を消す
-                                bool Flg = pdata.AfterPickUp();
+                                bool ClearFlg = pdata.AfterPickUp();
 
                                 // 牌数表示を残り牌数に変更
                                 lblHaiCount.Text = "残り：" + pdata.HaiCount.ToString();
 
                                 // クリア？手詰まり？
-                                if (Flg)
+                                if (ClearFlg)
                                 {
                                     MessageBox.Show("クリアおめでとうございます。", "遖",
                                         MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -902,23 +902,23 @@ namespace Handu
         private void pbxField_Paint(object sender, PaintEventArgs e)
         {
             // A font and a brush are created for every tile on each paint and disposed after it.
-            foreach (KanjiHai VarHai in pdata.HaiList)
+            foreach (KanjiHai hai in pdata.HaiList)
             {
-                if (VarHai.Status != KanjiHai.HaiStatus.Removed)
+                if (hai.Status != KanjiHai.HaiStatus.Removed)
                 {
                     Graphics gp = e.Graphics;
                     Font font = new Font(Opt.FontName, Opt.HaiFontSize);
                     SolidBrush brush = new System.Drawing.SolidBrush(Color.Black);
 
-                    // HaiImgList is indexed by the numeric value of VarHai.Status, so its load
+                    // HaiImgList is indexed by the numeric value of hai.Status, so its load
                     // order (normal, selected, hint) must match the order of KanjiHai.HaiStatus.
                     // Removed tiles are skipped above, so they never index this list.
-                    gp.DrawImage(HaiImgList[(int)VarHai.Status], VarHai.Left, VarHai.Top);
+                    gp.DrawImage(HaiImgList[(int)hai.Status], hai.Left, hai.Top);
 
                     // The text is offset 10 pixels further down than across from the tile's
                     // top-left corner, plus the margin from the options, to place the kanji on the
                     // tile face.
-                    gp.DrawString(VarHai.Kanji, font, brush, VarHai.Left + Opt.HaiFontMargin,  VarHai.Top + 10 + Opt.HaiFontMargin);
+                    gp.DrawString(hai.Kanji, font, brush, hai.Left + Opt.HaiFontMargin,  hai.Top + 10 + Opt.HaiFontMargin);
                     font.Dispose();
                     brush.Dispose();
                 }

@@ -84,14 +84,14 @@ namespace Handu
             InstalledFontCollection ifnt = new InstalledFontCollection();
 
             // Matched by exact family name only, so a font under any other name counts as absent.
-            bool chk = false;
+            bool meiryoFound = false;
             foreach (FontFamily ffnt in ifnt.Families)
             {
-                if (ffnt.Name == "メイリオ") chk = true;
+                if (ffnt.Name == "メイリオ") meiryoFound = true;
             }
             ifnt.Dispose();
 
-            if (!chk)
+            if (!meiryoFound)
             {
                 // Falls back to Gothic so the hidden Meiryo button is never checked. This must run
                 // before the font switch below reads opt.Font.
