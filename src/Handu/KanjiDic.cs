@@ -33,7 +33,7 @@ namespace Handu
                 using (TextFieldParser parser = new TextFieldParser(FileName, Encoding.GetEncoding(932)))
                 {
                     parser.Delimiters = new string[] { "," };
-                    while (!(parser.EndOfData))
+                    while (!parser.EndOfData)
                     {
                         // 行番号
                         long lineNo = parser.LineNumber;
@@ -43,7 +43,7 @@ namespace Handu
                         KanjiRecord record = new KanjiRecord(columns);
                         // A row whose constructor left Kanji empty (two to five fields) aborts the
                         // whole load; the list keeps the rows read so far.
-                        if ((record.Kanji == ""))
+                        if (record.Kanji == "")
                         {
                             DetailMessage = "データが不足しています。（" + lineNo + "行目）";
                             return false;

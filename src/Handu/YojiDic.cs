@@ -33,7 +33,7 @@ namespace Handu
                 using (TextFieldParser parser = new TextFieldParser(FileName, Encoding.GetEncoding(932)))
                 {
                     parser.Delimiters = new string[] { "," };
-                    while (!(parser.EndOfData))
+                    while (!parser.EndOfData)
                     {
                         // 行番号
                         long lineNo = parser.LineNumber;
@@ -42,7 +42,7 @@ namespace Handu
 
                         YojiRecord record = new YojiRecord(columns);
                         // 四字熟語、読み、意味がそろっていない行があれば、読み込みを中止する
-                        if ((record.Word == ""))
+                        if (record.Word == "")
                         {
                             DetailMessage = "データが不足しています。（" + lineNo + "行目）";
                             return false;

@@ -53,11 +53,9 @@ namespace Handu
             }
             // Index 0 is the user-file button; its Tag holds the full path that OK stores as is,
             // and its text the bare file name.
-            string _filename = Path.GetFileNameWithoutExtension(setting.DicFileName);
-            rdoL0.Text = "選択:" + _filename;
+            rdoL0.Text = "選択:" + Path.GetFileNameWithoutExtension(setting.DicFileName);
             rdoL0.Tag = setting.DicFileName;
-            _filename = Path.GetFileNameWithoutExtension(setting.StageFileName);
-            rdoS0.Text = "選択:" + _filename;
+            rdoS0.Text = "選択:" + Path.GetFileNameWithoutExtension(setting.StageFileName);
             rdoS0.Tag = setting.StageFileName;
         }
 
@@ -72,8 +70,7 @@ namespace Handu
             ofd.Filter = "Handu辞書ファイル(*.dic)|*.dic";
             if (ofd.ShowDialog() == DialogResult.OK)
             {
-                string _filename = Path.GetFileNameWithoutExtension(ofd.FileName);
-                rdoL0.Text = "選択:" + _filename;
+                rdoL0.Text = "選択:" + Path.GetFileNameWithoutExtension(ofd.FileName);
                 rdoL0.Tag = ofd.FileName;
             }
             ofd.Dispose();
@@ -87,8 +84,7 @@ namespace Handu
             ofd.Filter = "Handuステージファイル(*.sta)|*.sta";
             if (ofd.ShowDialog() == DialogResult.OK)
             {
-                string _filename = Path.GetFileNameWithoutExtension(ofd.FileName);
-                rdoS0.Text = "選択:" + _filename;
+                rdoS0.Text = "選択:" + Path.GetFileNameWithoutExtension(ofd.FileName);
                 rdoS0.Tag = ofd.FileName;
             }
             ofd.Dispose();

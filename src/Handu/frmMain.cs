@@ -765,7 +765,7 @@ namespace Handu
                                         // Full-width parentheses become half-width and asterisks
                                         // become ▼. For example, an on-reading of カ and a
                                         // kun-reading of はな（やか） become "カ、はな(やか)".
-                                        buff2 = (buff2.Replace("（", "(")).Replace("）", ")").Replace("*", "▼");
+                                        buff2 = buff2.Replace("（", "(").Replace("）", ")").Replace("*", "▼");
 
                                         string buff;
                                         // The " ／ " separator appears only when both the
@@ -858,7 +858,7 @@ namespace Handu
                     buff2 += kr.OnYomi;
                     if (kr.OnYomi != "" && kr.KunYomi != "") buff2 += "、";
                     buff2 += kr.KunYomi;
-                    buff2 = (buff2.Replace("（", "(")).Replace("）", ")").Replace("*", "▼");
+                    buff2 = buff2.Replace("（", "(").Replace("）", ")").Replace("*", "▼");
                     
                     string buff;
                     if (buff1 != "" && buff2 != "")

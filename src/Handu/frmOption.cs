@@ -113,8 +113,7 @@ namespace Handu
 
             // The custom button's Tag is always set to the current value, even when a built-in or
             // "" matched above. For example, "C:\img\a.png" gives the text "選択:a".
-            string bgf = Path.GetFileNameWithoutExtension(this.opt.BackGround);
-            rdoBG5.Text = "選択:" + bgf;
+            rdoBG5.Text = "選択:" + Path.GetFileNameWithoutExtension(this.opt.BackGround);
             rdoBG5.Tag = this.opt.BackGround;
 
             // 選択時の音
@@ -126,8 +125,7 @@ namespace Handu
                 rdoSound13.Checked = true;
 
             // Same pattern for the select sound: rdoSound13 keeps the current value as its Tag.
-            string snd1 = Path.GetFileNameWithoutExtension(this.opt.SoundSelect);
-            rdoSound13.Text = "選択:" + snd1;
+            rdoSound13.Text = "選択:" + Path.GetFileNameWithoutExtension(this.opt.SoundSelect);
             rdoSound13.Tag = this.opt.SoundSelect;
 
             // 取った時の音
@@ -138,8 +136,7 @@ namespace Handu
             else
                 rdoSound23.Checked = true;
 
-            string snd2 = Path.GetFileNameWithoutExtension(this.opt.SoundPickup);
-            rdoSound23.Text = "選択:" + snd2;
+            rdoSound23.Text = "選択:" + Path.GetFileNameWithoutExtension(this.opt.SoundPickup);
             rdoSound23.Tag = this.opt.SoundPickup;
 
 
@@ -175,8 +172,7 @@ namespace Handu
             // On cancel the previous Tag and text stay, and the button remains checked.
             if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                string filename = Path.GetFileNameWithoutExtension(ofd.FileName);
-                rdoBG5.Text = "選択:" + filename;
+                rdoBG5.Text = "選択:" + Path.GetFileNameWithoutExtension(ofd.FileName);
                 rdoBG5.Tag = ofd.FileName;
             }
             ofd.Dispose();
@@ -190,8 +186,7 @@ namespace Handu
 
             if (filename != "")
             {
-                string fname = Path.GetFileNameWithoutExtension(filename);
-                rdoSound13.Text = "選択:" + fname;
+                rdoSound13.Text = "選択:" + Path.GetFileNameWithoutExtension(filename);
                 rdoSound13.Tag = filename;
             }
         }
@@ -204,8 +199,7 @@ namespace Handu
 
             if (filename != "")
             {
-                string fname = Path.GetFileNameWithoutExtension(filename);
-                rdoSound23.Text = "選択:" + fname;
+                rdoSound23.Text = "選択:" + Path.GetFileNameWithoutExtension(filename);
                 rdoSound23.Tag = filename;
             }
         }
